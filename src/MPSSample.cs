@@ -225,9 +225,7 @@ public class MPSSample:MonoBehaviour {
 		// the CS page all read it back from PlayerPrefs on later presses and scenes.
 		PlayerPrefs.SetString("CUSTID", custId);
 		PlayerPrefs.SetString("NICKNAME", custNm);
-		// The rank is stored as "1" whatever level the dropdown showed. onClick_btnCustomerUpdate
-		// later overwrites it with the dropdown caption.
-		PlayerPrefs.SetString("CUSTRANK", "1");
+		PlayerPrefs.SetString("CUSTRANK", custLevel);
 		// Save writes the keys to disk now, so the account survives an app kill before Unity's
 		// normal save on quit.
 		PlayerPrefs.Save ();
@@ -331,13 +329,13 @@ public class MPSSample:MonoBehaviour {
 			
 		}
 		
-		// Only the ID and the level are sent. The other arguments are null.
+		// The scene has no limit box, so no limit is sent.
 		MpsPluginInterface.ChracterCreate (cid, 
-		                                   null, 
+		                                   chracterName, 
 		                                   chracterLevel, 
+		                                   chracterClass, 
 		                                   null, 
-		                                   null, 
-		                                   null);
+		                                   skills);
 		
 		txtMessage.text = "キャラクターを作成しています。。。。";
 	}

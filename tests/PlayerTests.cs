@@ -115,12 +115,15 @@ public class PlayerTests
 	}
 
 	[Fact]
-	public void CharacterCreateSendsTheNewIdAndLevel()
+	public void CharacterCreateSendsTheEnteredCharacterWithItsSkills()
 	{
-		string output = Play("scene Chracter", "click btnChracterCreate", "set txtChracterName Hero", "click btnChracterCreate");
+		string output = Play("scene Chracter", "click btnChracterCreate", "set txtChracterName Hero", "set ddlClass 4", "click btnChracterCreate");
 		Assert.Contains("txtMessage: キャラクター名を入力してください。\n", output);
 		string id = Regex.Match(output, @"txtChracterID: (CID\d{5})\n$").Groups[1].Value;
-		SentOnce(output, "MPSCharacterInfoCreate", $$"""{"ActionName":"Create","CharacterID":"{{id}}","CharacterLevel":"1"}""");
+		SentOnce(output, "MPSCharacterInfoCreate", $$"""{"ActionName":"Create","CharacterID":"{{id}}","CharacterName":"Hero","CharacterLevel":"1","CharacterClass":"4","CharacterSkills":["""
+			+ """{"SkillID":"SkillID0","SkillName":"SkillName0","SkillLevel":0},{"SkillID":"SkillID1","SkillName":"SkillName1","SkillLevel":1},"""
+			+ """{"SkillID":"SkillID2","SkillName":"SkillName2","SkillLevel":2},{"SkillID":"SkillID3","SkillName":"SkillName3","SkillLevel":3},"""
+			+ """{"SkillID":"SkillID4","SkillName":"SkillName4","SkillLevel":4}]}""");
 	}
 
 	[Fact]
