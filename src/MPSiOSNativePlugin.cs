@@ -17,11 +17,11 @@ public class MpsiOSNativePlugin
     private static extern void SetGameCode_iOS(string paramJson);
 
     /// <summary>
-    /// Despite the parameter name, this entry point takes an int, so the native side must declare
-    /// an integer argument, not a string.
+    /// This entry point takes an int, so the native side must declare an integer argument, not a
+    /// string.
     /// </summary>
     [DllImport("__Internal")]
-    private static extern void SetGamePlayMode_iOS(int paramJson);
+    private static extern void SetGamePlayMode_iOS(int playMode);
 
     //========================== App
     [DllImport("__Internal")]
@@ -111,9 +111,9 @@ public class MpsiOSNativePlugin
     /// Forwards the int unchanged; any meaning of the mode values is defined by the caller and
     /// native code.
     /// </summary>
-    public static void SetGamePlayMode(int paramJson)
+    public static void SetGamePlayMode(int playMode)
     {
-        SetGamePlayMode_iOS(paramJson);
+        SetGamePlayMode_iOS(playMode);
     }
 
     /// <summary>

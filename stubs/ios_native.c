@@ -36,10 +36,10 @@ STRING_ENTRY(MPSEventPageAuto_iOS)
 STRING_ENTRY(MPSEventPageClick_iOS)
 STRING_ENTRY(SendLog)
 
-void SetGamePlayMode_iOS(int paramJson)
+void SetGamePlayMode_iOS(int playMode)
 {
     char argument[16];
-    snprintf(argument, sizeof argument, "%d", paramJson);
+    snprintf(argument, sizeof argument, "%d", playMode);
     say("SetGamePlayMode_iOS", argument);
 }
 
