@@ -68,11 +68,8 @@ public class MpsPluginScript {
 	}
 	
 
-	public static void MPSChapter(string paramObect)
+	public static void MPSChapter(string paramJsonObject)
 	{
-		// The argument is already a string, so this ToString adds no conversion.
-		string paramJsonObject = paramObect.ToString();
-		
 		Debug.Log("MPSChapter="+paramJsonObject);
 		
 		AndroidJavaClass cls_Unity = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
