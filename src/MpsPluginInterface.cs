@@ -169,7 +169,7 @@ public class MpsPluginInterface {
 	/// Same layout as ChracterCreate with ActionName "Up", but the level is optional too and no
 	/// skills are sent.
 	/// </summary>
-	public static void ChracterUpdate(String pCusID, String pChracterName, String pLevel, String pClass, String pLimit)
+	public static void ChracterUpdate(String pChracterID, String pChracterName, String pLevel, String pClass, String pLimit)
 	{
 		int templimit = 0;
 		
@@ -179,8 +179,7 @@ public class MpsPluginInterface {
 		
 		var sendObject = new JSONObject();
 		sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.ActionName), "Up");
-		// pCusID is what fills CharacterID here.
-		sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.CharacterID), pCusID);
+		sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.CharacterID), pChracterID);
 		if (!String.IsNullOrEmpty(pChracterName)) {
 			sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.CharacterName), pChracterName);
 		}
@@ -200,11 +199,11 @@ public class MpsPluginInterface {
 		MpsPluginScript.MPSDataSend(Enum.GetName(typeof(MPSProperty.DataSend), MPSProperty.DataSend.MPSCharacterInfoUpdate), paramObect);
 	}
 	
-	public static void ChracterErase(String pCusID)
+	public static void ChracterErase(String pChracterID)
 	{
 		var sendObject = new JSONObject();
 		sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.ActionName), "Erase");
-		sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.CharacterID), pCusID);
+		sendObject.AddField(Enum.GetName(typeof(MPSProperty.Character), MPSProperty.Character.CharacterID), pChracterID);
 		
 		string paramObect = sendObject.ToString();
 
