@@ -14,27 +14,27 @@ public class MpsPluginScript {
 	/// </summary>
 	public static void MPSQueueStart()
 	{
-		AndroidJavaClass cls_Unity = new AndroidJavaClass("com.sylelin.jp.mpssdk.WELNERIOApiExcute");
-		cls_Unity.CallStatic("WELNERIOApiExcuteStart");
+		AndroidJavaClass jc = new AndroidJavaClass("com.sylelin.jp.mpssdk.WELNERIOApiExcute");
+		jc.CallStatic("WELNERIOApiExcuteStart");
 	}
 	
 	//세팅
 	public static void SetGameShortName(string pPrameters)
 	{
-		AndroidJavaClass cls_Unity = new AndroidJavaClass("com.sylelin.jp.mpssdk.MPSBaseInfo");
-		cls_Unity.CallStatic("SetGameShortName", pPrameters);
+		AndroidJavaClass jc = new AndroidJavaClass("com.sylelin.jp.mpssdk.MPSBaseInfo");
+		jc.CallStatic("SetGameShortName", pPrameters);
 	}
 	
 	public static void SetGameCode(string pPrameters)
 	{
-		AndroidJavaClass cls_Unity = new AndroidJavaClass("com.sylelin.jp.mpssdk.MPSBaseInfo");
-		cls_Unity.CallStatic("SetGameCode", pPrameters);
+		AndroidJavaClass jc = new AndroidJavaClass("com.sylelin.jp.mpssdk.MPSBaseInfo");
+		jc.CallStatic("SetGameCode", pPrameters);
 	}
 	
 	public static void SetGamePlayMode(int pPrameters)
 	{
-		AndroidJavaClass cls_Unity = new AndroidJavaClass("com.sylelin.jp.mpssdk.MPSBaseInfo");
-		cls_Unity.CallStatic("SetGamePlayMode", pPrameters);
+		AndroidJavaClass jc = new AndroidJavaClass("com.sylelin.jp.mpssdk.MPSBaseInfo");
+		jc.CallStatic("SetGamePlayMode", pPrameters);
 	}
 	
 	/// <summary>
@@ -60,11 +60,11 @@ public class MpsPluginScript {
 	{
 		AndroidJavaClass cls_UnityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject unity = cls_UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
-		AndroidJavaObject arg0 = unity.Call<AndroidJavaObject>("getApplicationContext");
+		AndroidJavaObject context = unity.Call<AndroidJavaObject>("getApplicationContext");
         AndroidJavaClass jc = new AndroidJavaClass("com.sylelin.jp.mpssdk.WELNERIOApiExcute");
         // Registers the device for push tokens with the application context, outside the UI
         // thread.
-        jc.CallStatic("NCJGCMDeviceRegisterStart", arg0);
+        jc.CallStatic("NCJGCMDeviceRegisterStart", context);
 	}
 	
 
